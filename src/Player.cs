@@ -42,10 +42,9 @@ public class Player : MonoBehaviour {
 			lastPillar = hit.collider.gameObject.GetComponent<Pillar> ();
 			scriptManager.EnablePillarsGraphic(lastPillar.CurrentCell);
 			
-		} else {
+		} else if (lastPillar != null) {
 			
-			// With nothing below, the last pillar's cell stays lit; this needs one earlier hit, or
-			// lastPillar is null.
+			// With nothing below, the last pillar's cell stays lit.
 			scriptManager.EnablePillarsGraphic(lastPillar.CurrentCell);
 		}
 	}

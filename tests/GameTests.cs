@@ -4,7 +4,7 @@ using Xunit;
 // One class: its tests share the engine's scene.
 public class GameTests {
 
-	// A fresh scene: a pool on an inactive object, its inactive prefab with an OPobject and a T.
+	// A fresh scene: an inactive pool and prefab, with an OPobject and a T.
 	static T Pool<T>(int enterType, out OPbase pool) where T : Component, new() {
 
 		Engine.Clear();
@@ -46,7 +46,7 @@ public class GameTests {
 		exit.Spawn();
 		Transform copy = GameObject.Find("copy").transform;
 		Assert.Equal(pool.transform.rotation, copy.rotation);
-		// 50 for one 0.02 s step: 1 unit a second along the exit's forward, +x.
+		// 50 for a 0.02 s step: 1 unit/s along the exit's forward, +x.
 		Engine.Frame(1);
 		Assert.True(Vector3.Distance(new Vector3(forceOn ? 5 : 4, 0, 0), copy.position) < 0.001f);
 	}
@@ -61,7 +61,7 @@ public class GameTests {
 			Pool<OPdestroyDefaultDistance>(2, out pool).MaxDistance = 1.5f;
 		}
 		GameObject copy = pool.Get(Vector3.up, Quaternion.identity);
-		// A second and a unit a frame; once back, it is taken again far off.
+		// A second and a unit a frame; once back, it is taken far off.
 		foreach (bool active in new[] { true, false, true }) {
 			copy.transform.Translate(0, 1, 0);
 			Engine.Frame(1);
@@ -81,7 +81,10 @@ public class GameTests {
 			Assert.Equal(9, cell.Pillars.Count);
 			Assert.All(cell.Pillars, pillar => Assert.Same(cell, pillar.CurrentCell));
 		}
-		foreach (Vector3 step in new[] { Vector3.up, new Vector3(3, 0, 0), new Vector3(0, 0, -20) }) {
+		player.transform.position += new Vector3(0, 0, -20);
+		Engine.Frame(1);
+		Assert.Empty(manager.ListActiveGraphicPillars);
+		foreach (Vector3 step in new[] { new Vector3(0, 1, 20), new Vector3(3, 0, 0), new Vector3(0, 0, -20) }) {
 			player.transform.position += step;
 			Engine.Frame(1);
 			Assert.Equal(manager.ListCells[step.y > 0 ? 0 : 1].Pillars, manager.ListActiveGraphicPillars);

@@ -1,4 +1,4 @@
-// A plain stand-in for the Unity engine, not Unity: only the members this project calls, a frame loop, no rendering.
+// A plain stand-in for the Unity engine: only the members this project calls, a frame loop, no rendering.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -106,7 +106,7 @@ public class Camera : Component { public Color backgroundColor; }
 
 public class Rigidbody : Component {
 	public Vector3 velocity;
-	// The default force mode: one 0.02 s step on a mass of 1.
+	// ForceMode.Force: a 0.02 s step, mass 1.
 	public void AddForce(Vector3 force){ velocity += force * 0.02f; }
 }
 
