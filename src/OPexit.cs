@@ -5,21 +5,21 @@ public class OPexit : MonoBehaviour {
 	public float Force;
 	public bool ForceOn;
 
-	private OPexitSpawnState _SS;
+	private OPexitSpawnState _spawn;
 
 	// Picks the spawn behaviour once, as OPobject does.
 	void Awake(){
 
 		if(ForceOn){
-			_SS = new OPexitSpawnDefaultForceOn(this);
+			_spawn = new OPexitSpawnDefaultForceOn(this);
 		}
 		else{
-			_SS = new OPexitSpawnDefaultForceOff(this);
+			_spawn = new OPexitSpawnDefaultForceOff(this);
 		}
 	}
 
 	public void Spawn(){
 
-		_SS.Spawn();
+		_spawn.Spawn();
 	}
 }

@@ -8,8 +8,8 @@ public class OPobject : MonoBehaviour {
 	public int ExtendedExitTipe;
 	
 	[HideInInspector] public OPbase _scriptPool;
-	private OPobjectEnter _ENS;
-	private OPobjectExit _EXS;
+	private OPobjectEnter _enter;
+	private OPobjectExit _exit;
 	
 	
 	
@@ -29,22 +29,22 @@ public class OPobject : MonoBehaviour {
 			switch(ExtendendEnterTipe){
 				
 			case 1:
-				_ENS = new OPobjectEnterTime(this);
+				_enter = new OPobjectEnterTime(this);
 				break;
 			
 			case 2:
-				_ENS = new OPobjectEnterDistance(this);
+				_enter = new OPobjectEnterDistance(this);
 				break;
 			
 			default:
-				_ENS = new OPobjectEnterDefault(this);
+				_enter = new OPobjectEnterDefault(this);
 				break;
 				
 			}
 		}
 		else{
 			
-			_ENS = new OPobjectEnterDefault(this);
+			_enter = new OPobjectEnterDefault(this);
 		}
 		
 		
@@ -57,14 +57,14 @@ public class OPobject : MonoBehaviour {
 			switch(ExtendedExitTipe){
 				
 			default:
-				_EXS = new OPobjectExitDefault(this);
+				_exit = new OPobjectExitDefault(this);
 				break;
 				
 			}
 		}
 		else{
 			
-			_EXS = new OPobjectExitDefault(this);
+			_exit = new OPobjectExitDefault(this);
 		}
 		
 
@@ -72,12 +72,12 @@ public class OPobject : MonoBehaviour {
 	
 	public void Enter(){
 		
-		_ENS.Enter();
+		_enter.Enter();
 	}
 	
 	public void Exit(){
 		
-		_EXS.Exit();
+		_exit.Exit();
 	}
 	
 	
